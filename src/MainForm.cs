@@ -17,7 +17,7 @@ internal class MainForm : Form
 
         var file = new ToolStripMenuItem("&File");
         file.Name = "File";
-        file.DropDownItems.Add(NewItem("Refresh", "&Refresh", Keys.F5, delegate { ShowRecords(() => ShortcutLoader.LoadEntries(this.server)); }));
+        file.DropDownItems.Add(NewItem("Refresh", "&Refresh", Keys.F5, delegate { ShowRecords(LoadServer); }));
         file.DropDownItems.Add(NewItem("FetchFromService", "Fetch from &service", Keys.Control | Keys.F5, delegate { ShowRecords(ShortcutLoader.FetchFromServer); }));
         file.DropDownItems.Add(NewItem("Exit", "E&xit", Keys.None, delegate { Close(); }));
 
@@ -42,7 +42,12 @@ internal class MainForm : Form
     protected override void OnShown(EventArgs e)
     {
         base.OnShown(e);
-        ShowRecords(() => ShortcutLoader.LoadEntries(server));
+        ShowRecords(LoadServer);
+    }
+
+    private ItemList LoadServer()
+    {
+        return ShortcutLoader.LoadEntries(server);
     }
 
     /// <summary>
