@@ -63,7 +63,7 @@ internal static class KeyboardShortcuts
             // The key name is taken after the last space; text with no space is treated as a bare
             // key name.
             int lastSpace = text.LastIndexOf(' ');
-            string keyText = lastSpace >= 0 ? PathMatcher.aqc(text, lastSpace + 1) : text;
+            string keyText = lastSpace >= 0 ? text.Substring(lastSpace + 1) : text;
 
             // Several keys share the same text, such as "-" for OemMinus, Separator and Subtract.
             // The first match in Enum.GetValues order is returned.
