@@ -31,7 +31,7 @@ internal static class Dialogs
     [DllImport("netapi32.dll", CharSet = CharSet.Auto)]
     private static extern int NetApiBufferFree(IntPtr buffer);
 
-    public static void bqb(string server, List<RawRecord> records)
+    public static void EnumSessions(string server, List<RawRecord> records)
     {
         IntPtr buffer;
         int entriesRead, totalEntries;
@@ -39,7 +39,7 @@ internal static class Dialogs
         Append(status, buffer, entriesRead, records);
     }
 
-    public static void bqc(string server, List<RawCommand> commands)
+    public static void EnumShares(string server, List<RawCommand> commands)
     {
         IntPtr buffer;
         int entriesRead, totalEntries;
@@ -47,7 +47,7 @@ internal static class Dialogs
         Append(status, buffer, entriesRead, commands);
     }
 
-    public static void bqd(string server, string qualifier, List<RawLink> links)
+    public static void EnumConnections(string server, string qualifier, List<RawLink> links)
     {
         IntPtr buffer;
         int entriesRead, totalEntries;
@@ -55,7 +55,7 @@ internal static class Dialogs
         Append(status, buffer, entriesRead, links);
     }
 
-    public static void bqe(string server, List<RawHint> hints)
+    public static void EnumFiles(string server, List<RawHint> hints)
     {
         IntPtr buffer;
         int entriesRead, totalEntries;

@@ -6,15 +6,13 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 internal struct RawCommand
 {
-    // Share name.
-    public string cdh;
+    public string netName;
     // Share type.
-    public int cdi;
-    public string cdj;
-    public int cdk;
-    public int cdl;
-    public int cdm;
-    // Path.
-    public string cdn;
-    public string cdo;
+    public int type;
+    public string remark;
+    public int permissions;
+    public int maxUses;
+    public int currentUses;
+    public string path;
+    public string password;
 }

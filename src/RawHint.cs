@@ -6,11 +6,9 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 internal struct RawHint
 {
-    public int boh;
-    public int boi;
-    public int boj;
-    // Path.
-    public string bok;
-    // User name.
-    public string bol;
+    public int id;
+    public int permissions;
+    public int numLocks;
+    public string pathName;
+    public string userName;
 }

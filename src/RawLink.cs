@@ -6,16 +6,14 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 internal struct RawLink
 {
-    public int boa;
+    public int id;
     // Share type.
-    public int bob;
-    // Open files.
-    public int boc;
-    public int bod;
+    public int type;
+    public int numOpens;
+    public int numUsers;
     // Seconds connected.
-    public int boe;
-    // User name.
-    public string bof;
+    public int time;
+    public string userName;
     // The client, or the share when the qualifier is a client.
-    public string bog;
+    public string netName;
 }

@@ -6,12 +6,10 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 internal struct RawRecord
 {
-    // Client name.
-    public string hw;
-    // User name.
-    public string hx;
+    public string clientName;
+    public string userName;
     // Seconds connected.
-    public int hy;
+    public int time;
     // Seconds idle.
-    public int hz;
+    public int idleTime;
 }

@@ -29,14 +29,14 @@ internal static class ShortcutLoader
     {
         DateTime now = GetCurrentTimeTruncated();
         var rawRecords = new List<RawRecord>();
-        Dialogs.bqb(source, rawRecords);
+        Dialogs.EnumSessions(source, rawRecords);
         foreach (RawRecord raw in rawRecords)
         {
             Record record = new Record();
-            record.bhl = StripPrefix(raw.hw);
-            record.bhn = raw.hx;
-            // hy is taken as an age in seconds. For example, 90 at 10:15:30 gives 10:14:00.
-            record.bhr = now.AddSeconds(-raw.hy);
+            record.bhl = StripPrefix(raw.clientName);
+            record.bhn = raw.userName;
+            // time is taken as an age in seconds. For example, 90 at 10:15:30 gives 10:14:00.
+            record.bhr = now.AddSeconds(-raw.time);
             record.bhs = now;
             records.Add(record);
         }
@@ -50,19 +50,19 @@ internal static class ShortcutLoader
     private static void LoadCommands(string source, CommandList commands)
     {
         var rawCommands = new List<RawCommand>();
-        Dialogs.bqc(source, rawCommands);
+        Dialogs.EnumShares(source, rawCommands);
         foreach (RawCommand item in rawCommands)
         {
             RawCommand current = item;
-            string name = current.cdh;
-            string path = current.cdn;
+            string name = current.netName;
+            string path = current.path;
             // Commands with an empty name or path are dropped.
             if (!string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(path))
             {
                 Command command = new Command();
                 command.anv = name;
                 command.anw = EnsureSuffix(path);
-                command.anx = (ItemKind)current.cdi;
+                command.anx = (ItemKind)current.type;
                 commands.Add(command);
             }
         }
@@ -72,20 +72,20 @@ internal static class ShortcutLoader
     {
         DateTime now = GetCurrentTimeTruncated();
         var links = new List<RawLink>();
-        Dialogs.bqd(source, commandName, links);
+        Dialogs.EnumConnections(source, commandName, links);
         // When the command name starts with "Id", name and description swap sources: the name
         // comes from the link, and the description comes from the command name with "Id" stripped.
         bool hasPrefix = commandName.StartsWith("Id");
         foreach (RawLink link in links)
         {
             FileEntry entry = new FileEntry();
-            entry.name = hasPrefix ? link.bog : commandName;
-            entry.created = now.AddSeconds(-link.boe);
+            entry.name = hasPrefix ? link.netName : commandName;
+            entry.created = now.AddSeconds(-link.time);
             entry.modified = now;
-            entry.kind = (ItemKind)link.bob;
-            entry.description = StripPrefix(hasPrefix ? commandName : link.bog);
-            entry.comment = link.bof;
-            entry.priority = link.boc;
+            entry.kind = (ItemKind)link.type;
+            entry.description = StripPrefix(hasPrefix ? commandName : link.netName);
+            entry.comment = link.userName;
+            entry.priority = link.numOpens;
             entries.Add(entry);
         }
     }
@@ -102,14 +102,14 @@ internal static class ShortcutLoader
     {
         DateTime now = GetCurrentTimeTruncated();
         var hints = new List<RawHint>();
-        Dialogs.bqe(source, hints);
+        Dialogs.EnumFiles(source, hints);
         foreach (RawHint hint in hints)
         {
             FileSnapshot snapshot = new FileSnapshot();
-            snapshot.cjr = NormalizePath(hint.bok);
+            snapshot.cjr = NormalizePath(hint.pathName);
             snapshot.cjs = now;
             snapshot.cjt = now;
-            snapshot.cjv = hint.bol;
+            snapshot.cjv = hint.userName;
             snapshots.Add(snapshot);
         }
     }
