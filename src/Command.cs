@@ -8,14 +8,12 @@ internal class Command
     /// <summary>
     /// Orders commands by name.
     /// </summary>
-    public static readonly IComparer<Command> anu = Comparer<Command>.Create((x, y) => string.CompareOrdinal(x.anv, y.anv));
+    public static readonly IComparer<Command> ByName = Comparer<Command>.Create((x, y) => string.CompareOrdinal(x.name, y.name));
 
-    // Name.
-    public string anv;
-    // Path.
-    public string anw;
+    public string name;
+    public string path;
     // Share type.
-    public ItemKind anx;
+    public ItemKind kind;
 }
 
 internal class CommandList : List<Command>

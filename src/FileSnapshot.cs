@@ -9,7 +9,7 @@ public class FileSnapshot
     /// <summary>
     /// Orders snapshots by path.
     /// </summary>
-    public static readonly IComparer<FileSnapshot> cjq = Comparer<FileSnapshot>.Create((x, y) => string.CompareOrdinal(x.cjr, y.cjr));
+    public static readonly IComparer<FileSnapshot> ByPath = Comparer<FileSnapshot>.Create((x, y) => string.CompareOrdinal(x.cjr, y.cjr));
 
     // Path.
     public string cjr;

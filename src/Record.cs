@@ -11,7 +11,7 @@ public class Record
     /// <summary>
     /// Orders records by client name, then by user name.
     /// </summary>
-    public static readonly IComparer<Record> bhk = Comparer<Record>.Create((x, y) =>
+    public static readonly IComparer<Record> ByClientAndUser = Comparer<Record>.Create((x, y) =>
     {
         int result = string.CompareOrdinal(x.bhl, y.bhl);
         return result != 0 ? result : string.CompareOrdinal(x.bhn, y.bhn);
@@ -37,7 +37,7 @@ public class ItemList : List<Record>
     /// <summary>
     /// Adds the records of an ItemList read from the stream with XmlSerializer.
     /// </summary>
-    public void bhj(Stream stream)
+    public void ReadFrom(Stream stream)
     {
         AddRange((ItemList)new XmlSerializer(typeof(ItemList)).Deserialize(stream));
     }

@@ -60,9 +60,9 @@ internal static class ShortcutLoader
             if (!string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(path))
             {
                 Command command = new Command();
-                command.anv = name;
-                command.anw = EnsureSuffix(path);
-                command.anx = (ItemKind)current.type;
+                command.name = name;
+                command.path = EnsureSuffix(path);
+                command.kind = (ItemKind)current.type;
                 commands.Add(command);
             }
         }
@@ -137,27 +137,27 @@ internal static class ShortcutLoader
     {
         ItemList records = new ItemList();
         LoadRecords(source, records);
-        records.Sort(Record.bhk);
+        records.Sort(Record.ByClientAndUser);
 
         // With no records, commands and snapshots are never loaded, and an empty list is returned.
         if (records.Count > 0)
         {
             CommandList commands = new CommandList();
             LoadCommands(source, commands);
-            commands.Sort(Command.anu);
+            commands.Sort(Command.ByName);
             Attributes snapshots = new Attributes();
             LoadSnapshots(source, snapshots);
-            snapshots.Sort(FileSnapshot.cjq);
+            snapshots.Sort(FileSnapshot.ByPath);
             foreach (Command command in commands)
             {
                 ItemList2 entries = new ItemList2();
-                LoadFileEntries(source, command.anv, entries);
+                LoadFileEntries(source, command.name, entries);
                 foreach (FileEntry entry in entries)
                 {
                     Record record = FindRecord(records, entry.description, entry.comment);
                     if (record != null)
                     {
-                        entry.path = command.anw;
+                        entry.path = command.path;
                         record.bhv.Add(entry);
                         if (entry.priority > 0)
                         {
@@ -167,14 +167,14 @@ internal static class ShortcutLoader
                                 {
                                     // The snapshot must lie under the command path but not equal
                                     // it.
-                                    if (snapshot.cjr.StartsWith(command.anw))
+                                    if (snapshot.cjr.StartsWith(command.path))
                                     {
-                                        if (!snapshot.cjr.Equals(command.anw))
+                                        if (!snapshot.cjr.Equals(command.path))
                                         {
                                             // BinarySearch works as a duplicate check because
-                                            // snapshots are visited in cjq order, so appending
+                                            // snapshots are visited in ByPath order, so appending
                                             // keeps details sorted.
-                                            if (entry.details.BinarySearch(snapshot, FileSnapshot.cjq) < 0)
+                                            if (entry.details.BinarySearch(snapshot, FileSnapshot.ByPath) < 0)
                                             {
                                                 entry.details.Add(snapshot);
                                             }
@@ -213,7 +213,7 @@ internal static class ShortcutLoader
                 }
 
                 ItemList items = new ItemList();
-                items.bhj(pipe);
+                items.ReadFrom(pipe);
 
                 pipe.Close();
 
