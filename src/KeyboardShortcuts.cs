@@ -351,7 +351,7 @@ internal static class KeyboardShortcuts
             }
 
             ToolStripMenuItem item = menuItem;
-            string text = MenuTextCleaner.bpt(item.Text);
+            string text = MenuTextCleaner.RemoveMnemonics(item.Text);
 
             string path;
             if (!string.IsNullOrEmpty(parentPath))

@@ -6,7 +6,7 @@ internal static class MenuTextCleaner
     /// <summary>
     /// Gives the text without its '&amp;' mnemonic markers.
     /// </summary>
-    public static string bpt(string text)
+    public static string RemoveMnemonics(string text)
     {
         return text.Replace("&", string.Empty);
     }
