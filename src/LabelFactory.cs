@@ -6,20 +6,20 @@ public static class LabelFactory
     /// <summary>
     /// A label's name and its value, set once.
     /// </summary>
-    public class bg
+    public class LabelPair
     {
         public readonly string name;
         public readonly string value;
 
-        public bg(string name, string value)
+        public LabelPair(string name, string value)
         {
             this.name = name;
             this.value = value;
         }
     }
 
-    public static bg aaf(string name, string value)
+    public static LabelPair Create(string name, string value)
     {
-        return new bg(name, value);
+        return new LabelPair(name, value);
     }
 }

@@ -4,26 +4,26 @@
 /// </summary>
 public static class ShortcutLabels
 {
-    public static readonly LabelFactory.bg LabelPair01 = LabelFactory.aaf("HIDE_FROM_LIST", Resources.vl(1306791735));
-    public static readonly LabelFactory.bg LabelPair02 = LabelFactory.aaf("HIDE_CONFIRMATION", Resources.vl(1306791780));
-    public static readonly LabelFactory.bg LabelPair03 = LabelFactory.aaf("SHOW_LAUNCHER_CONFIRM", "SHOW_LAUNCHER_CONFIRM");
-    public static readonly LabelFactory.bg LabelPair04 = LabelFactory.aaf("NOT_HIDE_FROM_LIST", "NOT_HIDE_FROM_LIST");
-    public static readonly LabelFactory.bg LabelPair05 = LabelFactory.aaf("NODE_INFO_TEXT", "NODE_INFO_TEXT");
-    public static readonly LabelFactory.bg LabelPair06 = LabelFactory.aaf("GO_LIST", "GO_LIST");
-    public static readonly LabelFactory.bg LabelPair07 = LabelFactory.aaf("RecentProcessesIDs", "RecentProcessesIDs");
-    public static readonly LabelFactory.bg LabelPair08 = LabelFactory.aaf("HISTORY_CLEANUP_DAYS", Resources.vl(1306791846));
-    public static readonly LabelFactory.bg LabelPair09 = LabelFactory.aaf("HISTORY_CLEANUP_LIMIT", "HISTORY_CLEANUP_LIMIT");
-    public static readonly LabelFactory.bg LabelPair10 = LabelFactory.aaf("HISTORY_CLEANUP_LIMIT_KB", "HISTORY_CLEANUP_LIMIT_KB");
-    public static readonly LabelFactory.bg LabelPair11 = LabelFactory.aaf("PerformanceAlertLastSent", "PerformanceAlertLastSent");
-    public static readonly LabelFactory.bg LabelPair12 = LabelFactory.aaf("NodeWatcherActive", "NodeWatcherActive");
-    public static readonly LabelFactory.bg LabelPair13 = LabelFactory.aaf("NETSTATS_SERVICE_ACTIVE", "NETSTATS_SERVICE_ACTIVE");
-    public static readonly LabelFactory.bg LabelPair14 = LabelFactory.aaf("ADAPTER_FILLER", "ADAPTER_FILLER");
-    public static readonly LabelFactory.bg LabelPair15 = LabelFactory.aaf("WINDOW_LOCATION_imageViewer", Resources.vl(1306791933));
-    public static readonly LabelFactory.bg LabelPair16 = LabelFactory.aaf("CONFIG_FOLDER_MIGRATION", Resources.vl(1306791008));
-    public static readonly LabelFactory.bg LabelPair17 = LabelFactory.aaf("DELIMITER", Resources.vl(1306791155));
-    public static readonly LabelFactory.bg LabelPair18 = LabelFactory.aaf("EVENTS_FILE_SUFFIX", Resources.vl(1306791114));
-    public static readonly LabelFactory.bg LabelPair19 = LabelFactory.aaf("TRAFFIC_TRANSFERRED_ENTRY_FORMAT", Resources.vl(1306802447));
-    public static readonly LabelFactory.bg LabelPair20 = LabelFactory.aaf("XML_DATETIME_FORMAT", Resources.vl(1306791213));
+    public static readonly LabelFactory.LabelPair HideFromList = LabelFactory.Create("HIDE_FROM_LIST", Resources.vl(1306791735));
+    public static readonly LabelFactory.LabelPair HideConfirmation = LabelFactory.Create("HIDE_CONFIRMATION", Resources.vl(1306791780));
+    public static readonly LabelFactory.LabelPair ShowLauncherConfirm = LabelFactory.Create("SHOW_LAUNCHER_CONFIRM", "SHOW_LAUNCHER_CONFIRM");
+    public static readonly LabelFactory.LabelPair NotHideFromList = LabelFactory.Create("NOT_HIDE_FROM_LIST", "NOT_HIDE_FROM_LIST");
+    public static readonly LabelFactory.LabelPair NodeInfoText = LabelFactory.Create("NODE_INFO_TEXT", "NODE_INFO_TEXT");
+    public static readonly LabelFactory.LabelPair GoList = LabelFactory.Create("GO_LIST", "GO_LIST");
+    public static readonly LabelFactory.LabelPair RecentProcessesIds = LabelFactory.Create("RecentProcessesIDs", "RecentProcessesIDs");
+    public static readonly LabelFactory.LabelPair HistoryCleanupDays = LabelFactory.Create("HISTORY_CLEANUP_DAYS", Resources.vl(1306791846));
+    public static readonly LabelFactory.LabelPair HistoryCleanupLimit = LabelFactory.Create("HISTORY_CLEANUP_LIMIT", "HISTORY_CLEANUP_LIMIT");
+    public static readonly LabelFactory.LabelPair HistoryCleanupLimitKb = LabelFactory.Create("HISTORY_CLEANUP_LIMIT_KB", "HISTORY_CLEANUP_LIMIT_KB");
+    public static readonly LabelFactory.LabelPair PerformanceAlertLastSent = LabelFactory.Create("PerformanceAlertLastSent", "PerformanceAlertLastSent");
+    public static readonly LabelFactory.LabelPair NodeWatcherActive = LabelFactory.Create("NodeWatcherActive", "NodeWatcherActive");
+    public static readonly LabelFactory.LabelPair NetstatsServiceActive = LabelFactory.Create("NETSTATS_SERVICE_ACTIVE", "NETSTATS_SERVICE_ACTIVE");
+    public static readonly LabelFactory.LabelPair AdapterFiller = LabelFactory.Create("ADAPTER_FILLER", "ADAPTER_FILLER");
+    public static readonly LabelFactory.LabelPair WindowLocationImageViewer = LabelFactory.Create("WINDOW_LOCATION_imageViewer", Resources.vl(1306791933));
+    public static readonly LabelFactory.LabelPair ConfigFolderMigration = LabelFactory.Create("CONFIG_FOLDER_MIGRATION", Resources.vl(1306791008));
+    public static readonly LabelFactory.LabelPair Delimiter = LabelFactory.Create("DELIMITER", Resources.vl(1306791155));
+    public static readonly LabelFactory.LabelPair EventsFileSuffix = LabelFactory.Create("EVENTS_FILE_SUFFIX", Resources.vl(1306791114));
+    public static readonly LabelFactory.LabelPair TrafficTransferredEntryFormat = LabelFactory.Create("TRAFFIC_TRANSFERRED_ENTRY_FORMAT", Resources.vl(1306802447));
+    public static readonly LabelFactory.LabelPair XmlDateTimeFormat = LabelFactory.Create("XML_DATETIME_FORMAT", Resources.vl(1306791213));
     /// <summary>
     /// Does nothing itself. The fields above are set by the type's static initialization, not by
     /// this method.
