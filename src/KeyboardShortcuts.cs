@@ -344,13 +344,12 @@ internal static class KeyboardShortcuts
         // Separators and other non-menu items are skipped, and their children are not searched.
         foreach (Component component in items)
         {
-            var menuItem = component as ToolStripMenuItem;
-            if (menuItem == null)
+            var item = component as ToolStripMenuItem;
+            if (item == null)
             {
                 continue;
             }
 
-            ToolStripMenuItem item = menuItem;
             string text = MenuTextCleaner.RemoveMnemonics(item.Text);
 
             string path;

@@ -53,16 +53,15 @@ internal static class ShortcutLoader
         Dialogs.EnumShares(source, rawCommands);
         foreach (RawCommand item in rawCommands)
         {
-            RawCommand current = item;
-            string name = current.netName;
-            string path = current.path;
+            string name = item.netName;
+            string path = item.path;
             // Commands with an empty name or path are dropped.
             if (!string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(path))
             {
                 Command command = new Command();
                 command.name = name;
                 command.path = EnsureSuffix(path);
-                command.kind = (ItemKind)current.type;
+                command.kind = (ItemKind)item.type;
                 commands.Add(command);
             }
         }
@@ -217,8 +216,7 @@ internal static class ShortcutLoader
 
                 pipe.Close();
 
-                bool succeeded = true;
-                lastConnectSucceeded = succeeded;
+                lastConnectSucceeded = true;
 
                 result = items;
             }
